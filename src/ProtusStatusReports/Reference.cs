@@ -7,6 +7,43 @@ using System.Web.Services;
 
 namespace GalraNo.Faxing.SvcProvider.Protus.ProtusStatusReports {
     /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="Status ReportsSoap", Namespace="http://www.protus.com/Reports")]
+    public partial class StatusReports : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public StatusReports() {
+            this.Url = global::GalraNo.Faxing.SvcProvider.Protus.Properties.Settings.Default.GalraNo_Faxing_SvcProvider_ProtusFax_ProtusStatusReports_Status_x0020_Reports;
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.protus.com/Reports/GetDetailFaxStatus", RequestNamespace="http://www.protus.com/Reports", ResponseNamespace="http://www.protus.com/Reports", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetDetailFaxStatusResult GetDetailFaxStatus(int userID, string password, bool allUsers, string billingCode, string transactionID, string referenceID, string startDate, string endDate) {
+            object[] results = this.Invoke("GetDetailFaxStatus", new object[] {
+                        userID,
+                        password,
+                        allUsers,
+                        billingCode,
+                        transactionID,
+                        referenceID,
+                        startDate,
+                        endDate});
+            return ((GetDetailFaxStatusResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.protus.com/Reports/GetReceivedFaxesHistory", RequestNamespace="http://www.protus.com/Reports", ResponseNamespace="http://www.protus.com/Reports", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetReceivedFaxesHistoryResult GetReceivedFaxesHistory(int userID, string password) {
+            object[] results = this.Invoke("GetReceivedFaxesHistory", new object[] {
+                        userID,
+                        password});
+            return ((GetReceivedFaxesHistoryResult)(results[0]));
+        }
+    }
+    
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3074")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
