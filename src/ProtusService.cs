@@ -742,7 +742,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus {
                     xtw.WriteBase64(docBin, 0, (int)fsSrc.Length);
                 } else
                 {
-                    xtw.WriteString(new ASCIIEncoding().GetString(docBin));
+                    xtw.WriteString(new UTF8Encoding().GetString(docBin));
                 }
                 docBin = null;
                 fsSrc.Close();

@@ -29,7 +29,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus.Tests {
             byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4 /Type /Page");
             string pdfPath = Path.Combine(Queue, "scan.pdf");
             File.WriteAllBytes(pdfPath, pdf);
-            SentItem item = Item("+1 (555) 010-2030", Document("letter.txt", "Dear Bob"), pdfPath);
+            SentItem item = Item("+1 (555) 010-2030", Document("letter.txt", "Dear Zoë"), pdfPath);
             ItemStatus status = new ItemStatus();
 
             m_provider.Send(item, ref status);
@@ -44,7 +44,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus.Tests {
             Assert.Equal("15550102030", (string)message.Descendants(Fax + "fax_recipient_number").Single());
             XElement[] documents = message.Descendants(Fax + "document").ToArray();
             Assert.Equal(2, documents.Length);
-            Assert.Equal("Dear Bob", documents[0].Value);
+            Assert.Equal("Dear Zoë", documents[0].Value);
             Assert.Equal("base64", (string)documents[1].Attribute("document_encoding_type"));
             Assert.Equal(pdf, Convert.FromBase64String(documents[1].Value));
             Assert.Equal(FaxStatus.INITIATED, status.Status);
