@@ -98,7 +98,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus {
                 options.CoverPage = new CoverPage();
                 options.CoverPage.Subject = item.Subject;
                 options.CoverPage.Tags = "I";
-                options.CoverPage.Name = item.CoverPage; 
+                options.CoverPage.Name = item.CoverPage ?? String.Empty; 
             }
             else
             {

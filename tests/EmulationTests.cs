@@ -62,10 +62,14 @@ namespace GalraNo.Faxing.SvcProvider.Protus.Tests {
         [Fact]
         public void CoverPageIsTheHostsOrTheServicesBySetting() {
             SentItem item = Item("5550102030", Document("body.txt", "Body"));
+            item.CoverPage = null;
+            ItemStatus status = new ItemStatus();
+            m_provider.Send(item, ref status);
+            Assert.Empty(Sent(item).Descendants(Fax + "cover_page"));
+
+            item.NgFaxId = Guid.NewGuid().ToString("N");
             item.CoverPage = "Standard";
             item.CoverSheetNotes = "Please call back";
-            ItemStatus status = new ItemStatus();
-
             m_provider.Send(item, ref status);
             XElement message = Sent(item);
             XElement cover = message.Descendants(Fax + "cover_page").Single();
