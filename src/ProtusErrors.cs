@@ -74,7 +74,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus
 			m_errTable.Add(43,"Invalid Response");
 			m_errTable.Add(44,"Too Many Failures");
 			m_errTable.Add(100,"Call Transferred");
-			m_errTable.Add(101,"to-Email Service not Subscribed");
+			m_errTable.Add(101,"Fax-to-Email Service not Subscribed");
 			m_errTable.Add(102,"Email-to-Fax Service not Subscribed");
 			m_errTable.Add(103,"Desktop-to-Fax Service not Subscribed");
 			m_errTable.Add(104,"Web-to-Fax Service not Subscribed");
@@ -94,7 +94,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus
 			m_errTable.Add(2602,"Fax Number Excluded by Provider");
 			m_errTable.Add(2604,"Fax Number Excluded by Customer");
 			m_errTable.Add(2606,"Fax Area Code Excluded by Provider");
-			m_errTable.Add(2608,"unknown error");
+			m_errTable.Add(2608,"Fax Area Code Excluded by Customer");
 			m_errTable.Add(2615,"International Destinations not Allowed");
 			m_errTable.Add(2704,"Fax Number on Regulatory List");
 			m_errTable.Add(3601,"Voice Restricted List");
