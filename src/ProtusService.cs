@@ -92,7 +92,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus {
 			// DEBUG
 			NgDiags.Debug(MethodInfo.GetCurrentMethod(), "Cover page is {0}", item.CoverPage);
             
-            string localCoverPagFileName = string.Empty;            
+            string localCoverPageFileName = string.Empty;            
             if (!ServerParams.UseGalraNoCoverPage)
             {
                 options.CoverPage = new CoverPage();
@@ -104,7 +104,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus {
             {
                 if (!string.IsNullOrEmpty(item.CoverPage))
                 {
-                    localCoverPagFileName = MachineUtils.PrepareGalraNoCoverPage(item);
+                    localCoverPageFileName = MachineUtils.PrepareGalraNoCoverPage(item);
                 }
             }
 
@@ -121,9 +121,9 @@ namespace GalraNo.Faxing.SvcProvider.Protus {
                 singleFax.CoverSheetNotes = string.Empty; 
             }
 
-            if (!string.IsNullOrEmpty(localCoverPagFileName))
+            if (!string.IsNullOrEmpty(localCoverPageFileName))
             {
-                singleFax.AddAttachment(localCoverPagFileName);
+                singleFax.AddAttachment(localCoverPageFileName);
             }
             
 
