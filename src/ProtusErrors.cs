@@ -113,12 +113,12 @@ namespace GalraNo.Faxing.SvcProvider.Protus
 
 		}
 		#endregion
-		public string GetMsg( int statuscode )
+		public string GetMsg( int errorCode )
 		{
 			// Codes missing from the table, such as 23, give an empty string here rather than the
 			// "Unknown Error (1)" text the status-report overload falls back to.
-			if ( m_errTable[statuscode] != null )
-				return(m_errTable[statuscode].ToString());
+			if ( m_errTable[errorCode] != null )
+				return(m_errTable[errorCode].ToString());
 			else
 				return(string.Empty);
 		}
