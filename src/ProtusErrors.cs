@@ -146,7 +146,7 @@ namespace GalraNo.Faxing.SvcProvider.Protus
 			// The value length is the gap between the tags, e.g. start at 10 and end at 28 with a
 			// 15-character tag gives 28 - 10 - 15 = 3 digits.
 			int len = endPos - startPos - strFindStart.Length;
-			if ((len) <= 0) // doc is formatted wrong
+			if (len <= 0) // doc is formatted wrong
 				throw FaxInterface.FaxErrors.NewErr("PtsChk", "wrong reponse format");
 
 			// add the length of the start of the find string to the start pos.
@@ -180,7 +180,6 @@ namespace GalraNo.Faxing.SvcProvider.Protus
 				retMsg.IndexOf( "U1075:" ) != -1
 				) return true;
 
-			// Must start with E and have a 5 digit code with a colon
 			string trimmedString = retMsg.TrimStart( null );
 			// After trimming leading whitespace, a reply such as "E1234: ..." counts as fatal: 'E'
 			// at index 0, a colon at index 5, and more than six characters in total. The four
